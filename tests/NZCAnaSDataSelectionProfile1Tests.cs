@@ -53,6 +53,11 @@ namespace Melbelor.ZAF.Analysis.Service.Tests
 
 			Assert.Equal(new[] { "A" }, profile.GetSelectedValuesForMeasurementTypeAndIndependentVariable(MeasurementType.eConfigured, 3));
 			Assert.Equal(new[] { "A", "B" }, profile.GetSelectedValuesForMeasurementTypeAndIndependentVariable(MeasurementType.eConfigured, 4));
+
+			List<string> lstStored = profile.GetSelectedValuesForMeasurementTypeAndIndependentVariable(MeasurementType.eConfigured, 4);
+			lstStored.Add("C");
+			profile.SetSelectedValuesForMeasurementTypeAndIndependentVariable(MeasurementType.eConfigured, 4, lstStored);
+			Assert.Equal(new[] { "A", "B", "C" }, profile.GetSelectedValuesForMeasurementTypeAndIndependentVariable(MeasurementType.eConfigured, 4));
 		}
 	}
 }

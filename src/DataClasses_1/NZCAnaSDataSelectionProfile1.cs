@@ -102,10 +102,11 @@ namespace Melbelor.ZAF.Analysis.Service.DataClasses_1
 
 		/// <summary>
 		/// Copies the values into a list owned by the profile rather than keeping the caller's
-		/// list, so later changes to lstValues do not affect the profile. Passing null throws from
-		/// AddRange after the old values have already been cleared.
+		/// list, so later changes to lstValues do not affect the profile. lstValues may be the stored
+		/// list itself, as returned by the getter. Passing null throws before anything is changed.
 		/// </summary>
 		public void SetSelectedValuesForMeasurementTypeAndIndependentVariable(MeasurementType eMeasurementType, long lIndependentVariableID, List<string> lstValues) {
+			lstValues = new List<string>(lstValues);	// Copied first, as Clear below would empty the stored list if that was passed in
 			Dictionary<long, List<string>> mapIndependentVariableIDsToValues = m_mapMeasurementAndIVToSelectedValues[eMeasurementType];
 			if (!mapIndependentVariableIDsToValues.ContainsKey(lIndependentVariableID)) {
 				mapIndependentVariableIDsToValues.Add(lIndependentVariableID, new List<string>());
