@@ -9,19 +9,19 @@ namespace Melbelor.ZAF.Analysis.Service
 	/// </summary>
 	public class NZCAnaSGroupStatistics
 	{
-		Dictionary<long, Melbelor.ZAF.Base.Service.NZCBaseSSimpleStatistics> m_mapParameterIDToStatistics;
-		Dictionary<long, Melbelor.ZAF.Base.Service.NZCBaseSFrequencyStatistics> m_mapParameterIDToFrequencyStatistics;
+		Dictionary<long, NZCBaseSSimpleStatistics> m_mapParameterIDToStatistics;
+		Dictionary<long, NZCBaseSFrequencyStatistics> m_mapParameterIDToFrequencyStatistics;
 
 		public NZCAnaSGroupStatistics() {
-			m_mapParameterIDToStatistics = new Dictionary<long, Melbelor.ZAF.Base.Service.NZCBaseSSimpleStatistics>();
-			m_mapParameterIDToFrequencyStatistics = new Dictionary<long, Melbelor.ZAF.Base.Service.NZCBaseSFrequencyStatistics>();
+			m_mapParameterIDToStatistics = new Dictionary<long, NZCBaseSSimpleStatistics>();
+			m_mapParameterIDToFrequencyStatistics = new Dictionary<long, NZCBaseSFrequencyStatistics>();
 		}
 
 		/// <summary>
 		/// Never returns null: an unknown ID gets a fresh empty statistics object that stays
 		/// stored, so later updates through the returned reference persist.
 		/// </summary>
-		public Melbelor.ZAF.Base.Service.NZCBaseSSimpleStatistics GetStatisticsForParameter(long lParameterID) {
+		public NZCBaseSSimpleStatistics GetStatisticsForParameter(long lParameterID) {
 			if (!m_mapParameterIDToStatistics.ContainsKey(lParameterID)) {
 				m_mapParameterIDToStatistics.Add(lParameterID, new NZCBaseSSimpleStatistics());
 			}
