@@ -91,13 +91,12 @@ namespace Melbelor.ZAF.Analysis.Service.DataClasses_1
 		/// it change the profile.
 		/// </summary>
 		public List<string> GetSelectedValuesForMeasurementTypeAndIndependentVariable(MeasurementType eMeasurementType, long lIndependentVariableID) {
-			List<string> lstValues = new List<string>();
 			Dictionary<long, List<string>> mapIndependentVariableIDsToValues = m_mapMeasurementAndIVToSelectedValues[eMeasurementType];
 			if (mapIndependentVariableIDsToValues.ContainsKey(lIndependentVariableID)) {
 				return mapIndependentVariableIDsToValues[lIndependentVariableID];
 			}
 
-			return lstValues;
+			return new List<string>();
 		}
 
 		/// <summary>
